@@ -1,0 +1,7 @@
+namespace Ahab.Env
+{
+    public static class Defines
+    {
+        public enum DebuggingFlag { MethodEnter, MethodExit }
+    }
+}

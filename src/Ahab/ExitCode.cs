@@ -8,7 +8,7 @@ namespace Ahab.Env
         // Show the error's message.
         public static void ShowGeneralApplicationError(Exception e)
         {
-            MessageBox.Show(e.Message, "General application error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(e.Message, "General application error");
         }
     }
 }

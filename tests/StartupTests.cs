@@ -19,6 +19,7 @@ public class StartupTests
         Assert.Equal(new[] { "Ship", "Whale" }, BaseEntitiesDefinitions.Definitions);
         Assert.Equal(new[] { "Sail", "Hunt" }, BaseOperationDefinition.Definitions);
         Assert.Equal("Bridge", Core.Workstation);
+        Directory.SetCurrentDirectory("..");
         Assert.IsType<App.AppMain>(Ahab.Lib.Reflection.CreateInstance("App.dll", "App.AppMain"));
     }
 

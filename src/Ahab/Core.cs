@@ -13,7 +13,7 @@ namespace Ahab.Env
         public static void GetStartUpOptions()
         {
             string[] args = Environment.GetCommandLineArgs();
-            DataPath = args.Length > 1 ? args[1] : "Data";
+            DataPath = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
         }
 
         // The data folder must exist.

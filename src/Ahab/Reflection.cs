@@ -7,7 +7,7 @@ namespace Ahab.Lib
         // Create the type from the assembly file.
         public static object CreateInstance(string assemblyFile, string typeName)
         {
-            return Activator.CreateInstanceFrom(assemblyFile, typeName).Unwrap();
+            return Activator.CreateInstanceFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, assemblyFile), typeName).Unwrap();
         }
 
         // Call the target's public method.

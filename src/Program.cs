@@ -29,7 +29,7 @@ namespace Pequod
 
                 // TestCore Engine
                 Ahab.Env.Core.TestCoreEngine();
-                // Read all base entities and base operations defiodos.
+                // Read all base entities and base operations definitions.
                 Ahab.Model.BaseEntities.BaseEntitiesDefinitions.GetDefinitions();
                 // Read all Operations definition.
                 Ahab.Model.Operations.BaseOperationDefinition.GetDefinitions();

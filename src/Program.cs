@@ -35,7 +35,7 @@ namespace Pequod
                 Ahab.Model.Operations.BaseOperationDefinition.GetDefinitions();
                 
 
-                    // Get current pequod core options
+                // Get current pequod core options
                 Ahab.Env.Core.GetCoreSettings();
                 // The workstation is read after core settings and before the main module is
                 // invoked.
